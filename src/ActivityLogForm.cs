@@ -177,8 +177,7 @@ namespace LockerServiceManager
                 rtbLogs.SelectionLength = savedLength;
             }
             rtbLogs.ResumeLayout();
-            // Adds to the count from the last full render; only valid while appends follow a
-            // render of the same file.
+            // Adds to the count from the last full render or empty state of the same file.
             _currentEntryCount += newEntries;
             lblEntryCount.Text = $"{_currentEntryCount} {(_currentEntryCount == 1 ? "entry" : "entries")}";
         }
@@ -236,6 +235,7 @@ namespace LockerServiceManager
             // away from or cleared.
             pnlToolbar.Visible = cboLogFiles.Items.Count > 0;
             rtbLogs.Clear();
+            _currentEntryCount = 0;
             lblEntryCount.Text = "0 entries";
             lblLastUpdated.Text = $"Last updated: {DateTime.Now:HH:mm:ss}";
         }

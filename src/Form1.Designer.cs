@@ -149,7 +149,7 @@ namespace LockerServiceManager
             chkLogEnabled.Name = "chkLogEnabled";
             chkLogEnabled.Size = new System.Drawing.Size(74, 21);
             chkLogEnabled.TabIndex = 9;
-            chkLogEnabled.Text = "Enabled";
+            chkLogEnabled.Text = "Disabled";
             chkLogEnabled.UseVisualStyleBackColor = true;
             chkLogEnabled.CheckedChanged += chkLogEnabled_CheckedChanged;
             // 

@@ -38,6 +38,7 @@ namespace LockerServiceManager
             {
                 // Reset so the next tick sees a change once a file appears.
                 _lastKnownLogFiles = Array.Empty<string>();
+                _selectedLogFile = null!;
                 ShowEmptyState();
                 return;
             }
@@ -92,8 +93,10 @@ namespace LockerServiceManager
                     }
                     ShowLogContent();
                     // Incremental append: only new content was written since last load.
+                    // A last line that was still being written when it was shown is redrawn whole.
                     if (isAutomaticRefresh && _lastRenderedContent != null &&
-                    content.StartsWith(_lastRenderedContent, StringComparison.Ordinal))
+                    content.StartsWith(_lastRenderedContent, StringComparison.Ordinal) &&
+                    (_lastRenderedContent.Length == 0 || _lastRenderedContent.EndsWith("\n", StringComparison.Ordinal)))
                     {
                         // StartsWith proved the old text is a prefix of the new, so the tail past
                         // its length is exactly what was appended since the last render. Example:

@@ -89,8 +89,16 @@ namespace LockerServiceManager
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
 
-                // Any failure to read or parse, including a missing file, replaces the whole file
-                // with defaults, losing every value in it.
+                // A file that is there but cannot be read, such as one locked for a moment, is kept
+                // as it is, and the form shows no values.
+                if (ex is UnauthorizedAccessException
+                    || (ex is IOException && File.Exists(_configFilePath)))
+                {
+                    return;
+                }
+
+                // Content that fails to parse, or a missing file, replaces the whole file with
+                // defaults, losing every value in it.
                 AppConfig defaultConfig =
                     new AppConfig();
 
@@ -116,9 +124,22 @@ namespace LockerServiceManager
                             WriteIndented = true
                         });
 
-                File.WriteAllText(
-                    _configFilePath,
-                    defaultJson);
+                try
+                {
+                    File.WriteAllText(
+                        _configFilePath,
+                        defaultJson);
+                }
+                catch (Exception writeEx)
+                {
+                    MessageBox.Show(
+                        writeEx.ToString(),
+                        "Configuration",
+                        MessageBoxButtons.OK,
+                        MessageBoxIcon.Error);
+
+                    return;
+                }
 
                 MessageBox.Show(
                     "Configuration file was invalid and has been reset to default values.",
@@ -126,9 +147,7 @@ namespace LockerServiceManager
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
 
-                // This retries once on the rewritten file. If writing or reading still fails, the
-                // write throws out of this handler and the call never returns here; it would
-                // recurse again only if the freshly written defaults themselves failed to load.
+                // This retries once on the rewritten file; a failure to read it again ends above.
                 LoadConfiguration();
             }
         }

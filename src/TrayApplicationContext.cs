@@ -32,7 +32,19 @@ namespace LockerServiceManager
                 Visible = true
             };
 
-            _listener.Start();
+            // A config that cannot be read leaves the listener stopped until Settings are saved.
+            try
+            {
+                _listener.Start();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(
+                    "The listener could not be started: " + ex.Message,
+                    "Locker Listener",
+                    MessageBoxButtons.OK,
+                    MessageBoxIcon.Error);
+            }
         }
 
         private static void ShowForm(Form form)

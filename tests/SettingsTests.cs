@@ -82,7 +82,7 @@ namespace LockerServiceManager.Tests
         }
 
         [Fact]
-        public void AnUnreadableConfigIsResetToDefaults()
+        public void AnInvalidConfigIsResetToDefaultsButALockedOneIsKept()
         {
             File.WriteAllText(AppPaths.ConfigFile, "{ not json");
 
@@ -92,6 +92,18 @@ namespace LockerServiceManager.Tests
             Assert.Equal(new[] { "Configuration", "Configuration" }, captions);
             Assert.Equal(9600, ReadConfig().BaudRate);
             Assert.Equal("9600", Get<TextBox>(form!, "txtBaudRate").Text);
+
+            // A file that cannot be read is left as it is, and the program still starts.
+            WriteConfig(new AppConfig { BaudRate = 4800 });
+            TrayApplicationContext? tray = null;
+            using (new FileStream(AppPaths.ConfigFile, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                captions = AnswerMessageBoxes(DialogResult.OK, () => tray = new TrayApplicationContext());
+            }
+
+            Assert.Equal(new[] { "Configuration", "Locker Listener" }, captions);
+            Assert.Equal(4800, ReadConfig().BaudRate);
+            tray!.ExitThread();
         }
     }
 }

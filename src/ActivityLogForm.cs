@@ -4,7 +4,7 @@ namespace LockerServiceManager
     {
         private string[] _lastKnownLogFiles = Array.Empty<string>();
         private readonly string _logFolder;
-        private string _selectedLogFile;
+        private string? _selectedLogFile;
         private string? _lastRenderedContent;
         private int _currentEntryCount = 0;
 
@@ -38,7 +38,7 @@ namespace LockerServiceManager
             {
                 // Reset so the next tick sees a change once a file appears.
                 _lastKnownLogFiles = Array.Empty<string>();
-                _selectedLogFile = null!;
+                _selectedLogFile = null;
                 ShowEmptyState();
                 return;
             }

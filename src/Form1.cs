@@ -10,7 +10,7 @@ namespace LockerServiceManager
     public partial class Form1 : Form
     {
         private string _configFilePath;
-        private readonly Action _onConfigurationSaved;
+        private readonly Action? _onConfigurationSaved;
         private bool _comPortWarningShown = false;
 
         #region Configuration Methods
@@ -315,7 +315,7 @@ namespace LockerServiceManager
         {
         }
 
-        public Form1(Action onConfigurationSaved)
+        public Form1(Action? onConfigurationSaved)
         {
             InitializeComponent();
             _onConfigurationSaved = onConfigurationSaved;
